@@ -12,6 +12,7 @@ public class PRDBWebSiteEntities : DbContext
 public PRDBWebSiteEntities()
 : base("name=PRDBWebSiteEntities")
 {
+PRDBWebSiteMapping.Write();
 }
 
 

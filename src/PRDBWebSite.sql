@@ -1,0 +1,14 @@
+CREATE TABLE Banner (id integer PRIMARY KEY, img_Url nvarchar, Date_start datetime, Date_End datetime, display bit, Comment nvarchar);
+CREATE TABLE T_AlbumWebSite (AL_Id integer PRIMARY KEY, AL_Name nvarchar, AL_Date nvarchar, AL_EnglishDate int, AL_Type nvarchar);
+CREATE TABLE T_Answer (Ans_Id integer PRIMARY KEY, Ans_Test nvarchar, Ans_QuId int, Ans_Resultnumber bit);
+CREATE TABLE T_CompanyInfo (Co_id integer PRIMARY KEY, Co_Name nvarchar);
+CREATE TABLE T_Competition (Com_Id integer PRIMARY KEY, Com_Name nvarchar, Com_StartDate datetime, Com_EndDate datetime, Com_companyId int);
+CREATE TABLE T_Image (Im_Id integer PRIMARY KEY, Im_Name nvarchar, Im_ImageUrl nvarchar, Im_NewsId int, Im_AlbumId int, Im_ImageTumbnail nvarchar);
+CREATE TABLE T_LogInWebSite (L_Id integer PRIMARY KEY, L_Username nvarchar, L_Password nvarchar, L_Role int, L_Athentication bit, LU_Name nvarchar, LU_Family nvarchar, LU_Telephone nvarchar, LU_Mobile nvarchar, LU_Email nvarchar, L_CoId int);
+CREATE TABLE T_MainAnswer (ANM_Id integer PRIMARY KEY, ANM_IdentityNumber nvarchar, ANM_CopetitionId int, ANM_QuestioID int, ANM_Answer int);
+CREATE TABLE T_NewsWebSite (N_Id integer PRIMARY KEY, N_Header nvarchar, N_Text nvarchar, N_Writer nvarchar, N_DateTimeEnglish int, N_Source nvarchar, N_DateTimePersian nvarchar, N_Tumbnail nvarchar, N_OneImageUrl nvarchar);
+CREATE TABLE T_Person (P_Id integer PRIMARY KEY, P_IdentityNumber nvarchar, P_Name nvarchar, P_Family nvarchar, P_EmployeeId nvarchar, P_Mobile nvarchar, P_Email nvarchar, P_Picture blob, P_CoId int, P_Gender bit, P_Head nvarchar);
+CREATE TABLE T_PersonLogIn (PL_Id integer PRIMARY KEY, PL_UserName nvarchar, PL_Password nvarchar, PasswordCount int);
+CREATE TABLE T_Quastion (Qu_Id integer PRIMARY KEY, Qu_Quastion nvarchar, Qu_ComId int);
+CREATE TABLE T_Rss (Rss_Id integer PRIMARY KEY, Rss_Link nvarchar, Rss_companyid int);
+CREATE TABLE T_Temp (P_Id integer PRIMARY KEY, P_IdentityNumber nvarchar, P_Name nvarchar, P_Family nvarchar, P_EmployeeId nvarchar, P_Mobile nvarchar, P_Email nvarchar, P_Picture blob, P_CoId int);
