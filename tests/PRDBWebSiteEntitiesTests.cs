@@ -129,7 +129,10 @@ Assert.NotEqual(companies[0].Co_id, companies[1].Co_id);
 public void ConnectionStringWithoutMappingFilesIsRefused()
 {
 var settings = new ConnectionStringSettingsCollection { new ConnectionStringSettings("PRDBWebSiteEntities", "data source=PRDBWebSite.db", "System.Data.SQLite") };
-Assert.Throws<UnintentionalCodeFirstException>(() => ((PRDBWebSiteEntities)new DbContextInfo(typeof(PRDBWebSiteEntities), settings).CreateInstance()).T_Rss.Count());
+using (var db = (PRDBWebSiteEntities)new DbContextInfo(typeof(PRDBWebSiteEntities), settings).CreateInstance())
+{
+Assert.Throws<UnintentionalCodeFirstException>(() => db.T_Rss.Count());
+}
 }
 }
 }
