@@ -1,8 +1,6 @@
 namespace GRIDTOEXCEL
 {
     using System;
-    using System.Data.Entity;
-    using System.ComponentModel.DataAnnotations.Schema;
     
     /// <summary>
     /// Entity class for one row of the temporary person table; each property maps to a column of
