@@ -8,7 +8,7 @@ using System.Linq;
 using Xunit;
 
 /// <summary>
-/// Each job on a fresh database: rows saved through one context, read back through a new one.
+/// Each test on a fresh database: rows saved through one context, read back through a new one.
 /// </summary>
 public class PRDBWebSiteEntitiesTests
 {
